@@ -306,13 +306,14 @@ namespace soutez_101
         {
             if(!hraciPole[oznaceneX, oznaceneY].nelzeMenit)
             {
-                // A new move made while undoing removes entries of tahyUndo from undoRedoIndex on
-                // and resets the index to null.
+                // A new move made while undoing removes the undone entries, from undoRedoIndex on,
+                // of both lists and resets the index to null. An Undo with no history left -1.
                 if(undoRedoIndex != null)
                 {
-                    for(int i = undoRedoIndex.Value; i < tahyUndo.Count; i++)
+                    for(int i = tahyUndo.Count - 1; i >= Math.Max(undoRedoIndex.Value, 0); i--)
                     {
                         tahyUndo.RemoveAt(i);
+                        tahyRedo.RemoveAt(i);
                     }
                     undoRedoIndex = null;
                 }

@@ -174,8 +174,14 @@ namespace soutez_101.Tests
         }
 
         [Fact]
-        public void UndoRedo_StepsBackAndForward()
+        public void UndoRedo_StepsBackAndForwardAndDropsAbandonedMoves()
         {
+            Nacti(Diagonala);
+            su.Undo();
+            Vyber(0, 0);
+            su.ZmenaHodnoty(1);
+            Assert.Equal(1, su.VratOznacenePolicko());
+
             Nacti(Diagonala);
             int[] tahy = { 1, 7, 8 };
             for (int i = 0; i < 3; i++)
@@ -190,7 +196,15 @@ namespace soutez_101.Tests
             }
             su.Redo();
             Assert.Equal(1, Vyber(0, 0));
-            Assert.Equal(-1, Vyber(1, 1));
+            su.Undo();
+            su.ZmenaHodnoty(5);
+            su.Undo();
+            su.Undo();
+            Assert.Equal(-1, Vyber(0, 0));
+            su.Redo();
+            Assert.Equal(5, Vyber(0, 0));
+            Assert.Equal(new[] { "Řešení nalezeno a zobrazeno" }, Zpravy(su.Vyres));
+            Assert.Equal(string.Concat(Reseni), File.ReadAllText("out.txt"));
         }
 
         [Fact]
