@@ -259,12 +259,14 @@ namespace soutez_101
                     br = hraciPole[x, y].nelzeMenit ? Brushes.Black : Brushes.Blue;
                     if (hraciPole[x, y].chybne) br = Brushes.Red;
                     fontSize = 18;
-                    g.DrawString(VratPolicko(x, y), new Font(FontFamily.GenericSansSerif, fontSize), br, X + velikostPole / 2 - fontSize / 2f, Y + velikostPole / 2 - fontSize / 2f);
+                    using (Font font = new Font(FontFamily.GenericSansSerif, fontSize))
+                        g.DrawString(VratPolicko(x, y), font, br, X + velikostPole / 2 - fontSize / 2f, Y + velikostPole / 2 - fontSize / 2f);
 
                     //Vykresleni pomocnych cisel v poli
                     fontSize = 6;
                     br = Brushes.Red;
-                    g.DrawString(hraciPole[x, y].PomocnaJakoString(), new Font(FontFamily.GenericSansSerif, fontSize), br, X, Y + fontSize/2);
+                    using (Font font = new Font(FontFamily.GenericSansSerif, fontSize))
+                        g.DrawString(hraciPole[x, y].PomocnaJakoString(), font, br, X, Y + fontSize/2);
                 }
             }
 
@@ -274,7 +276,8 @@ namespace soutez_101
                 for (int y = 0; y < pocet; y += 3)
                 {
                     // Draws a thick frame around each 3×3 block, starting at every third cell.
-                    g.DrawRectangle(new Pen(Color.Black, 3), (velikostPole + odsazeni / 2) * x + odsazeni, (velikostPole + odsazeni / 2) * y + odsazeni, 3 * velikostPole + odsazeni, 3 * velikostPole + odsazeni);
+                    using (Pen pen = new Pen(Color.Black, 3))
+                        g.DrawRectangle(pen, (velikostPole + odsazeni / 2) * x + odsazeni, (velikostPole + odsazeni / 2) * y + odsazeni, 3 * velikostPole + odsazeni, 3 * velikostPole + odsazeni);
                 }
             }
         }
