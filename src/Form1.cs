@@ -183,22 +183,22 @@ namespace soutez_101
         public string VratHint()
         {
             List<int> hint = new List<int>();
-            for (int x = 1; x <= 9; x++)
+            for (int cislo = 1; cislo <= 9; cislo++)
             {
-                hint.Add(x);
-            }
-            for (int x = 0; x < pocet; x++)
-            {
-                if (oznaceneY != x)
-                {
-                    hint.Remove(hraciPole[oznaceneX, x].hodnota);
-                }
+                hint.Add(cislo);
             }
             for (int y = 0; y < pocet; y++)
             {
-                if (oznaceneX != y)
+                if (oznaceneY != y)
                 {
-                    hint.Remove(hraciPole[y, oznaceneY].hodnota);
+                    hint.Remove(hraciPole[oznaceneX, y].hodnota);
+                }
+            }
+            for (int x = 0; x < pocet; x++)
+            {
+                if (oznaceneX != x)
+                {
+                    hint.Remove(hraciPole[x, oznaceneY].hodnota);
                 }
             }
             return string.Join("\n", hint.ToArray());
@@ -207,25 +207,25 @@ namespace soutez_101
         /// <summary>
         /// Same rule as VratHint for any cell, returned as a list for PosledniCislo.
         /// </summary>
-        private List<int> VratHintList(int x2, int y2)
+        private List<int> VratHintList(int x, int y)
         {
             List<int> hint = new List<int>();
-            for (int x = 1; x <= 9; x++)
+            for (int cislo = 1; cislo <= 9; cislo++)
             {
-                hint.Add(x);
+                hint.Add(cislo);
             }
-            for (int x = 0; x < pocet; x++)
+            for (int i = 0; i < pocet; i++)
             {
-                if (y2 != x)
+                if (y != i)
                 {
-                    hint.Remove(hraciPole[x2, x].hodnota);
+                    hint.Remove(hraciPole[x, i].hodnota);
                 }
             }
-            for (int y = 0; y < pocet; y++)
+            for (int i = 0; i < pocet; i++)
             {
-                if (x2 != y)
+                if (x != i)
                 {
-                    hint.Remove(hraciPole[y, y2].hodnota);
+                    hint.Remove(hraciPole[i, y].hodnota);
                 }
             }
             return hint;
