@@ -97,7 +97,7 @@ namespace soutez_101
     /// </summary>
     class Sudoku
     {
-        PictureBox c;
+        PictureBox canvas;
         Policko[,] hraciPole;
 
         int pocet = 9, velikostCanvas, velikostPole, odsazeni, oznaceneX, oznaceneY = 0;
@@ -115,9 +115,9 @@ namespace soutez_101
         public Sudoku(PictureBox canvas)
         {
             VynulujPole();
-            c = canvas;
+            this.canvas = canvas;
             odsazeni = 10;
-            velikostCanvas = c.Height;
+            velikostCanvas = canvas.Height;
             // The cell side is derived from the canvas height. For example, 700 high with odsazeni
             // 10 gives (700 - 10) / 9 = 76, minus 10, so 66 pixels.
             velikostPole = (velikostCanvas - odsazeni) / pocet - odsazeni;
@@ -173,7 +173,7 @@ namespace soutez_101
                     MessageBox.Show("Nevalidní data");
                 }
             }
-            c.Refresh();
+            canvas.Refresh();
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace soutez_101
         public void Vykresli(Graphics g)
         {
             // The gray fill shows through the gaps between white cells as grid lines.
-            g.FillRectangle(ohraniceni, 0, 0, c.Height, c.Height);
+            g.FillRectangle(ohraniceni, 0, 0, canvas.Height, canvas.Height);
 
             for (int x = 0; x < pocet; x++)
             {
@@ -298,7 +298,7 @@ namespace soutez_101
             // For example, x = 150 gives (150 - 10) / 71 = 1.
             oznaceneX = Math.Min(Math.Max((mouseX - odsazeni) / (velikostPole + odsazeni / 2), 0), pocet - 1);
             oznaceneY = Math.Min(Math.Max((mouseY - odsazeni) / (velikostPole + odsazeni / 2), 0), pocet - 1);
-            c.Refresh();
+            canvas.Refresh();
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace soutez_101
 
                 // The value after the change, which Redo writes back.
                 tahyRedo.Add(new Tah(oznaceneX, oznaceneY, hraciPole[oznaceneX, oznaceneY].hodnota));
-                c.Refresh();
+                canvas.Refresh();
             }
             if (VyplnenoSpravne())
             {
@@ -402,7 +402,7 @@ namespace soutez_101
                 seznam.Clear();
             }
 
-            c.Refresh();
+            canvas.Refresh();
             return spravne;
         }
 
@@ -456,7 +456,7 @@ namespace soutez_101
                 hraciPole[tah.oznaceneX, tah.oznaceneY].hodnota = tah.puvodniHodnota;
 
                 VyplnenoSpravne();
-                c.Refresh();
+                canvas.Refresh();
             }
             catch(Exception)
             {
@@ -486,7 +486,7 @@ namespace soutez_101
                 hraciPole[tah.oznaceneX, tah.oznaceneY].hodnota = tah.puvodniHodnota;
 
                 VyplnenoSpravne();
-                c.Refresh();
+                canvas.Refresh();
             }
             catch (Exception)
             {
@@ -501,7 +501,7 @@ namespace soutez_101
         {
             PosledniCislo();
 
-            c.Refresh();
+            canvas.Refresh();
 
             if (VyplnenoSpravne())
             {
