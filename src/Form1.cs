@@ -183,7 +183,7 @@ namespace soutez_101
         public string VratHint()
         {
             List<int> hint = new List<int>();
-            for (int cislo = 1; cislo <= 9; cislo++)
+            for (int cislo = 1; cislo <= pocet; cislo++)
             {
                 hint.Add(cislo);
             }
@@ -210,7 +210,7 @@ namespace soutez_101
         private List<int> VratHintList(int x, int y)
         {
             List<int> hint = new List<int>();
-            for (int cislo = 1; cislo <= 9; cislo++)
+            for (int cislo = 1; cislo <= pocet; cislo++)
             {
                 hint.Add(cislo);
             }
@@ -414,7 +414,7 @@ namespace soutez_101
         {
             string output = "";
             Dictionary<int, int> vyreseno = new Dictionary<int, int>();
-            for(int i = 1; i < 10; i++)
+            for(int i = 1; i <= pocet; i++)
             {
                 vyreseno.Add(i, 0);
             }
@@ -425,9 +425,9 @@ namespace soutez_101
                     if(hraciPole[x, y].hodnota != -1) vyreseno[hraciPole[x, y].hodnota]++;
                 }
             }
-            for(int i = 1; i < 10; i++)
+            for(int i = 1; i <= pocet; i++)
             {
-                if (vyreseno[i] >= 9) output += i + "; ";
+                if (vyreseno[i] >= pocet) output += i + "; ";
             }
             return output;
         }
